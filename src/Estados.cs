@@ -1,0 +1,22 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Estados : MonoBehaviour {
+	public Animator Anix ;
+	public bool Negro ;
+	public virtual void Start () {
+		
+	}
+	
+	public virtual void Update () {
+		bool TrueAway = true ;
+		
+		if (INICIO.FADE == false) Anix.SetInteger("Estado",0);
+		if (INICIO.FADE == TrueAway) Anix.SetInteger("Estado",1);
+		// FADE is cleared before "Escenas" loads, so the animator there starts in Estado 0.
+		if (Negro == TrueAway) {
+			INICIO.FADE = false ;
+			Application.LoadLevel("Escenas");
+			}
+	}
+}
