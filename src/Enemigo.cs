@@ -28,7 +28,7 @@ public class Enemigo : MonoBehaviour {
 	if (!RNDAnimatorON) Anix.enabled = true ;
 	
 	// Integer division adds one point per full five levels: base 3 at level 12 gives 3 + 2 = 5.
-	Energia = Energia + (INICIO.LEVEL / 5) ; //SUBIDA DE LA ENERGIA CON EL NIVEL
+	Energia = Energia + ((int)INICIO.LEVEL / 5) ; //SUBIDA DE LA ENERGIA CON EL NIVEL
 	}
 		
 	public virtual void Update () {
