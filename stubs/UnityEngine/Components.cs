@@ -61,9 +61,10 @@ namespace UnityEngine
 		public string text { get; set; }
 	}
 
-	/// <summary>A box of its object's localScale, centred on its position.</summary>
+	/// <summary>A box of its object's localScale, centred on its position plus center.</summary>
 	public sealed class Collider : Component
 	{
+		public Vector3 center { get; set; }
 	}
 
 	/// <summary>Looks straight down: a screen point (x, y) is a ray down onto world (x, z).</summary>

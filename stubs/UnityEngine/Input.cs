@@ -38,7 +38,7 @@ namespace UnityEngine
 			hitInfo = default(RaycastHit);
 			foreach (var collider in Engine.Colliders())
 			{
-				var p = collider.transform.position;
+				var p = collider.transform.position + collider.center;
 				var size = collider.transform.localScale;
 				var top = p.y + System.Math.Abs(size.y) / 2;
 				if (Engine.Within(ray.origin.x - p.x, size.x) && Engine.Within(ray.origin.z - p.z, size.z)
