@@ -203,10 +203,10 @@ public static class Ejemplo
 		var balaEnemiga = Prefab(Nuevo("BalaEnemiga", 0, 0, 0.5f));
 		balaEnemiga.AddComponent<MovBalaEne>().Objetivo = impacto;
 		torreta.AddComponent<generaShotEnemigo>().Objetivo = balaEnemiga;
-		// cj[0] faces the ship along z 0; cj[15], the turrets', stands within their range of it.
+		// cj[0] faces the ship along z 0; cj[15], the turrets', stands a little above the ship, within their range.
 		Nuevo("Generadores").AddComponent<Generadores>().cj = Enumerable.Range(0, 18).Select(i =>
 		{
-			var cj = Apagado(Nuevo("cj" + i, i == 15 ? 20 : 45, i == 15 ? 8 : (i % 2 * 2 - 1) * ((i + 1) / 2) * 2));
+			var cj = Apagado(i == 15 ? Nuevo("cj15", 20, 8, 0, "Untagged", 1) : Nuevo("cj" + i, 45, (i % 2 * 2 - 1) * ((i + 1) / 2) * 2));
 			var generar = cj.AddComponent<Generar>();
 			generar.Objetivo = i == 15 ? torreta : enemigo;
 			generar.vel = 3;

@@ -279,6 +279,7 @@ public class Trabajos
 		var nave = GameObject.Find("NAVE").transform;
 		var mira = torreta.localRotation * new Vector3(0, 0, 1);
 		var hacia = nave.position - torreta.position;
+		hacia.y = 0;
 		Assert.Equal((0f, 0f), (torreta.localRotation.x, torreta.localRotation.z));
 		Assert.Equal(hacia.x / hacia.magnitude, mira.x, 3);
 		Assert.Equal(hacia.z / hacia.magnitude, mira.z, 3);
