@@ -45,7 +45,7 @@ public static class Ejemplo
 		if (p.Length == 2 && p[0] == "tap")
 		{
 			var boton = Engine.objects.Find(o => o.name == p[1] && o.GetComponent<Collider>() != null);
-			if (boton == null) return "no object named " + p[1];
+			if (boton == null) return "nothing named " + p[1] + " to tap";
 			var en = new Vector2(boton.transform.position.x, boton.transform.position.z);
 			Cuadro(new Touch { position = en, phase = TouchPhase.Began });
 			Cuadro(new Touch { position = en, phase = TouchPhase.Ended });

@@ -29,7 +29,7 @@ namespace UnityEngine
 
 		public static float Distance(Vector3 a, Vector3 b) { return (a - b).magnitude; }
 
-		public static Vector3 Cross(Vector3 a, Vector3 b)
+		internal static Vector3 Cross(Vector3 a, Vector3 b)
 		{
 			return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
 		}
@@ -49,7 +49,7 @@ namespace UnityEngine
 
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
-		public Quaternion normalized
+		internal Quaternion normalized
 		{
 			get
 			{
@@ -74,13 +74,13 @@ namespace UnityEngine
 		}
 
 		/// <summary>Degrees about z, then x, then y.</summary>
-		public static Quaternion Euler(float x, float y, float z)
+		internal static Quaternion Euler(float x, float y, float z)
 		{
 			return Turn(new Vector3(0, 1, 0), y) * Turn(new Vector3(1, 0, 0), x) * Turn(new Vector3(0, 0, 1), z);
 		}
 
 		/// <summary>Turns z to forward, keeping y up (no roll).</summary>
-		public static Quaternion LookRotation(Vector3 forward)
+		internal static Quaternion LookRotation(Vector3 forward)
 		{
 			if (forward.magnitude == 0) return identity;
 			var f = forward * (1 / forward.magnitude);
