@@ -280,12 +280,14 @@ public static class Ejemplo
 		return arma;
 	}
 
-	/// <summary>Bomb button n stands above the field, and drops its bombs into lane z 6n - 12.</summary>
+	/// <summary>Bomb button n stands above the field at z 6n - 12, and its bombs fly ahead to MIRA.</summary>
 	static GameObject BotonBomba(int n)
 	{
 		var boton = Apagado(Nuevo("Bomba" + n, -6, n * 6 - 12, 2));
 		boton.GetComponent<Collider>().center = new Vector3(0, 10, 0);
-		boton.AddComponent<GeneraBomb>().Objetivo = Proyectil("Bomba", "Bomba");
+		var bomba = Proyectil("Bomba", "Bomba");
+		(bomba.GetComponent<moverBala>().Dir, bomba.GetComponent<moverBala>().DirX) = (0, 1);
+		boton.AddComponent<GeneraBomb>().Objetivo = bomba;
 		return boton;
 	}
 

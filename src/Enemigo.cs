@@ -15,6 +15,7 @@ public class Enemigo : MonoBehaviour {
 	public int i ;
 	
 	public bool RNDAnimatorON ;
+	bool muerto ;
 	
 	public virtual IEnumerator Start () {
 	bool ok = true ;
@@ -56,7 +57,9 @@ public class Enemigo : MonoBehaviour {
 			GameObject explota = (GameObject)Instantiate(Objetivo2,gameObject.transform.position,rot);
 			
 			// A bomb hit with Poder 0 and ARMAS 4 costs 1 + 14 + 1 = 16 energy.
-			if (Energia <= 0) {
+			// Destroy waits for the frame's end, so a second hit in the same frame must not kill again.
+			if (Energia <= 0 && !muerto) {
+				muerto = true ;
 				
 				//EXPLOSION DE ENEMIGO
 				if (Objeto[i] != null) {	

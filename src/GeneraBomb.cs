@@ -23,21 +23,21 @@ public class GeneraBomb : MonoBehaviour {
 			if(Joystick.Bomba1 == true && gameObject.name == "Bomba1")
 		{	
 	        GameObject cor = Instantiate(Objetivo, gameObject.transform.position, rot) as GameObject; 
-			Objetivo.transform.LookAt(MIRA.transform);
+			cor.transform.LookAt(MIRA.transform);
 			Joystick.Bomba1 = false;
 		    INICIO.Bomb1--;
 		}
 			if(Joystick.Bomba2 == true && gameObject.name == "Bomba2")
 		{	
 	        GameObject cor2 = Instantiate(Objetivo, gameObject.transform.position, rot) as GameObject; 	
-			Objetivo.transform.LookAt(MIRA.transform);
+			cor2.transform.LookAt(MIRA.transform);
 			Joystick.Bomba2 = false;
 		    INICIO.Bomb2--;
 		}
 			if(Joystick.Bomba3 == true && gameObject.name == "Bomba3")
 		{	
 	        GameObject cor3 = Instantiate(Objetivo, gameObject.transform.position, rot) as GameObject; 	
-			Objetivo.transform.LookAt(MIRA.transform);
+			cor3.transform.LookAt(MIRA.transform);
 			Joystick.Bomba3 = false;
 		    INICIO.Bomb3--;
 		}

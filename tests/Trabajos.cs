@@ -157,6 +157,11 @@ public class Trabajos
 		Abrir("tap PLAY", "wait 0.1");
 		Orden("tap Bomba1");
 		Assert.Equal((1, 1), (INICIO.Bomb1, Cuantos("Bomba(Clone)")));
+		var mira = GameObject.Find("MIRA").transform.position;
+		var bomba = GameObject.Find("Bomba(Clone)").transform;
+		var lejos = Vector3.Distance(bomba.position, mira);
+		Orden("wait 0.5");
+		Assert.Equal(lejos - INICIO.VeloMis / 2, Vector3.Distance(bomba.position, mira), 1);
 		Orden("tap Bomba1");
 		Assert.Equal((0, 2), (INICIO.Bomb1, Cuantos("Bomba(Clone)")));
 		Assert.Null(GameObject.Find("Bomba1"));
@@ -239,6 +244,11 @@ public class Trabajos
 		Assert.Equal(2, Golpe("Shot1", 4, 0));
 		Assert.Equal(6, Golpe("Shot3", 6, 0));
 		Assert.Equal(9, Golpe("Shot4", 0, 0));
+		(enemigo.Energia, INICIO.Enemigos, INICIO.ORO) = (1, 5, 0);
+		var bala = Engine.objects.Find(o => o.name == "Shot1").GetComponent<GeneraShot>().Objetivo;
+		for (var i = 0; i < 2; i++) Object.Instantiate(bala, enemigo.transform.position, Quaternion.identity);
+		Orden("wait 0.02");
+		Assert.Equal((4, 5, 1), (INICIO.Enemigos, INICIO.ORO, Cuantos("Oro(Clone)")));
 	}
 
 	[Fact]
