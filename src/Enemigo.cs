@@ -18,11 +18,10 @@ public class Enemigo : MonoBehaviour {
 	bool muerto ;
 	
 	public virtual IEnumerator Start () {
-	bool ok = true ;
 	// Random.Range with ints excludes the maximum, so i is a valid index from 0 to Objeto.Length -
 	// 1. It picks the drop spawned on death.
 	i = Random.Range (0,Objeto.Length); //RANDOM ENEMIGOS
-	if (RNDAnimatorON == ok) {
+	if (RNDAnimatorON) {
 	yield return new WaitForSeconds (Random.Range (0,1.1f)); //INICIO ALEATORIO ENEMIGOS
 	Anix.enabled = true ;
 	}

@@ -9,9 +9,8 @@ public class Escenas : MonoBehaviour {
 	
 	
 	public virtual void Update () {
-		bool TrueAway = true ;
 		// While Clear is set, the current background is left as it is.
-		if (INICIO.Clear == TrueAway) return ;
+		if (INICIO.Clear) return ;
 		// Each five-level band turns on one background, and cf needs at least 11 entries. Levels
 		// 5–9 and 50–54 share cf[8], and 10–14 and 55–59 share cf[9].
 		if (INICIO.LEVEL < 5) cf[0].SetActive(true);

@@ -9,12 +9,10 @@ public class Estados : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool TrueAway = true ;
-		
 		if (INICIO.FADE == false) Anix.SetInteger("Estado",0);
-		if (INICIO.FADE == TrueAway) Anix.SetInteger("Estado",1);
+		if (INICIO.FADE) Anix.SetInteger("Estado",1);
 		// FADE is cleared before "Escenas" loads, so the animator there starts in Estado 0.
-		if (Negro == TrueAway) {
+		if (Negro) {
 			INICIO.FADE = false ;
 			Application.LoadLevel("Escenas");
 			}

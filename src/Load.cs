@@ -40,10 +40,8 @@ public class Load : MonoBehaviour {
 	}
 	
 	public void Update () {
-	var V = true;
-	var H = LOAD == V;
 	// While LOAD stays true a new carga starts every frame until the scene changes.
-	if (H) StartCoroutine("carga");
+	if (LOAD) StartCoroutine("carga");
 	}
 	
 	public IEnumerator carga () {

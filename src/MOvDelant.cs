@@ -35,7 +35,7 @@ public bool RoteCerca;
     }
  
     void Update ()
-	{ bool sim = true;
+	{
 		// Nothing moves or rotates until the player is within 50 units.
 		if(Vector3.Distance(Player.transform.position, transform.position) < 50)
 		{
@@ -44,10 +44,10 @@ public bool RoteCerca;
 		k = Random.Range(-2, 2);
 		// Inside Distancia, movement is 2.5 times faster. With RoteCerca, Velo is negated, so from
 		// the next frame it moves along -x while spinning; without it, it moves along +x.
-		if(Vector3.Distance(Player.transform.position, transform.position) <= Distancia && StopCerca == sim)
+		if(Vector3.Distance(Player.transform.position, transform.position) <= Distancia && StopCerca)
 		{
 		gameObject.transform.Translate(Time.deltaTime*2.5f*Velo, 0, 0);
-			if(RoteCerca == sim)
+			if(RoteCerca)
 			{
 				transform.Rotate(new Vector3(rotationSpeedX, rotationSpeedY*k, rotationSpeedZ) * Time.deltaTime);
 		

@@ -15,21 +15,17 @@ public class miraPlayer : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		var V= true;
-		var H2 = INICIO.Muerto ==V; 
 		// Stops tracking once the player is dead, freezing the last aim.
-		if (H2) return;
+		if (INICIO.Muerto) return;
 		transform.LookAt(Player.transform);
-		var H0 = X == V;
-		if (H0) {
+		if (X) {
 			var rotX = transform.localRotation;
 			// Zeroing quaternion components leaves it unnormalized; Unity normalizes on
 			// assignment, so this only approximately locks tilt.
 			rotX.x = 0;
 			transform.localRotation = rotX;
 		}
-		var H1 = Z == V;
-		if (H1) {
+		if (Z) {
 			var rotZ = transform.localRotation;
 			rotZ.z = 0;
 			transform.localRotation = rotZ;

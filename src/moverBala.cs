@@ -18,12 +18,10 @@ public class moverBala : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-	var V = true;
-	if (INICIO.Clear == V) return;
-	var M0 = gameObject.name == "Cannon";
+	if (INICIO.Clear) return;
 	// Cannon rounds move at a fixed 14 units per second; other bullets use the upgradeable
 	// VeloMis, scaled by Dir on X and DirX on Z.
-	if (M0)gameObject.transform.Translate (Time.deltaTime * 14, 0, 0);
+	if (gameObject.name == "Cannon") gameObject.transform.Translate (Time.deltaTime * 14, 0, 0);
 		  else if (gameObject.name == "Bala4Misil(Clone)")return;
 		else gameObject.transform.Translate (Time.deltaTime * INICIO.VeloMis * Dir, 0, Time.deltaTime * INICIO.VeloMis * DirX);
 		
@@ -31,12 +29,9 @@ public class moverBala : MonoBehaviour {
 	public void OnTriggerStay(Collider bala){
 	// Any contact with these tags ends the bullet; Bala4Misil spawns Objetivo2 in its place,
 	// others spawn Objetivo as the explosion.
-	var H0 = bala.tag == "Untagged" || 
+	if (bala.tag == "Untagged" || 
 	bala.tag == "Enemigo" || 
-	bala.tag == "Respawn" ||
-	bala.tag == "Respawn";
-	
-	if (H0) 
+	bala.tag == "Respawn")
 		if (gameObject.name == "Bala4Misil(Clone)") {
 		var bullet = Instantiate(Objetivo2, gameObject.transform.position, rot);
 		Destroy(gameObject);

@@ -12,9 +12,7 @@ public class scrolltextura : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-    var V = true;
-    var H2 = INICIO.Muerto == V;
-	if (H2) return;
+	if (INICIO.Muerto) return;
 	// Offset grows with Time.time without wrapping; the texture must repeat for the scroll to stay
 	// seamless.
 	var offset = Time.time * scrollSpeed;

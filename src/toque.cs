@@ -45,7 +45,6 @@ public class toque : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (Input.touchCount > 0)
 		{
 			Ray ray = Camera.main.ScreenPointToRay(Input.GetTouch(0).position);
@@ -135,7 +134,7 @@ public class toque : MonoBehaviour
 					}
 					if (raycastHit.collider.gameObject.name == "KO")
 					{
-						if (Conexion.NETs == flag)
+						if (Conexion.NETs)
 						{
 							INICIO.Salvar = true;
 						}
