@@ -34,7 +34,7 @@ public class Load : MonoBehaviour {
 	R3.y = T3;
 	GetComponent<GUITexture>().pixelInset = R3;
 	yield return new WaitForSeconds(0.1f);
-	var anim=(Animator)GetComponent(typeof(Animator));
+	var anim=GetComponent<Animator>();
 	// The animator is turned on only after the inset is resized, so it plays at the scaled layout.
 	anim.enabled = true;
 	}

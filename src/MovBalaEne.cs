@@ -25,7 +25,7 @@ public float DirX=1;
  void Update () 
  {     
 	// Speed grows with level; for example, level 50 gives a factor of 1.5.
-	gameObject.transform.Translate(Time.deltaTime * Dir, 0, Time.deltaTime * INICIO.VeloMis/INICIO.Dif*Velo*DirX*(((float)INICIO.LEVEL/100)+1));
+	gameObject.transform.Translate(Time.deltaTime * Dir, 0, Time.deltaTime * INICIO.VeloMis/INICIO.Dif*Velo*DirX*((INICIO.LEVEL/100)+1));
 	}
 	
 	void OnTriggerStay(Collider bala)

@@ -29,9 +29,9 @@ public class RotateSprite : MonoBehaviour
 			// The sprite stays flipped for about 0.02 seconds, then returns to normal.
 			st = true;
 			yield return new WaitForSeconds(0.02f);
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).flipY = true;
+			GetComponent<SpriteRenderer>().flipY = true;
 			yield return new WaitForSeconds(0.02f);
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).flipY = false;
+			GetComponent<SpriteRenderer>().flipY = false;
 			st = false;
 		}
 	}

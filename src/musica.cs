@@ -14,13 +14,13 @@ public class musica : MonoBehaviour
 
 	public virtual IEnumerator Start()
 	{
-		yield return new WaitForSeconds((float)3);
+		yield return new WaitForSeconds(3);
 		// The static dn means only the first instance to finish the 3-second wait plays music and
 		// survives scene loads.
 		if (!dn)
 		{
 			dn = true;
-			((AudioSource)GetComponent(typeof(AudioSource))).Play();
+			GetComponent<AudioSource>().Play();
 			DontDestroyOnLoad(gameObject);
 		}
 	}

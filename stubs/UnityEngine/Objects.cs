@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine: objects, components and scripts, with only the members that the
 // game's scripts and its example call. Engine.cs runs them.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -61,8 +60,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-
-		public Component GetComponent(Type type) { return gameObject.components.Find(type.IsInstanceOfType); }
 
 		internal virtual Component Clone() { return (Component)MemberwiseClone(); }
 	}
