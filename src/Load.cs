@@ -17,22 +17,22 @@ public class Load : MonoBehaviour {
 	yield return new WaitForSeconds(1);
 	// Width, height and position of the inset are each scaled from the 555 by 987 layout to the
 	// actual screen, e.g. 100 wide on a 1110 wide screen becomes 200.
-	var T0 = Screen.width * GetComponent<GUITexture>().pixelInset.width/555;
-	var R0 = GetComponent<GUITexture>().pixelInset;
-	R0.width = T0;
-	GetComponent<GUITexture>().pixelInset = R0;
-	var T1 = Screen.height * GetComponent<GUITexture>().pixelInset.height/987;
-	var R1 = GetComponent<GUITexture>().pixelInset;
-	R1.height = T1;
-	GetComponent<GUITexture>().pixelInset = R1;
-	var T2 = GetComponent<GUITexture>().pixelInset.x * Screen.width/555;
-	var R2 = GetComponent<GUITexture>().pixelInset;
-	R2.x = T2;
-	GetComponent<GUITexture>().pixelInset = R2;
-	var T3 = GetComponent<GUITexture>().pixelInset.y * Screen.height/987;
-	var R3 = GetComponent<GUITexture>().pixelInset;
-	R3.y = T3;
-	GetComponent<GUITexture>().pixelInset = R3;
+	var ancho = Screen.width * GetComponent<GUITexture>().pixelInset.width/555;
+	var insetAncho = GetComponent<GUITexture>().pixelInset;
+	insetAncho.width = ancho;
+	GetComponent<GUITexture>().pixelInset = insetAncho;
+	var alto = Screen.height * GetComponent<GUITexture>().pixelInset.height/987;
+	var insetAlto = GetComponent<GUITexture>().pixelInset;
+	insetAlto.height = alto;
+	GetComponent<GUITexture>().pixelInset = insetAlto;
+	var posX = GetComponent<GUITexture>().pixelInset.x * Screen.width/555;
+	var insetX = GetComponent<GUITexture>().pixelInset;
+	insetX.x = posX;
+	GetComponent<GUITexture>().pixelInset = insetX;
+	var posY = GetComponent<GUITexture>().pixelInset.y * Screen.height/987;
+	var insetY = GetComponent<GUITexture>().pixelInset;
+	insetY.y = posY;
+	GetComponent<GUITexture>().pixelInset = insetY;
 	yield return new WaitForSeconds(0.1f);
 	var anim=GetComponent<Animator>();
 	// The animator is turned on only after the inset is resized, so it plays at the scaled layout.

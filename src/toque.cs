@@ -152,13 +152,11 @@ public class toque : MonoBehaviour
 					z = raycastHit.point.z;
 					// This stays false while dragging until the next release sets it back to true.
 					Mover.BolaCol = false;
-					float num = x;
 					Vector3 vector = BOLA.transform.position;
-					vector.x = num;
+					vector.x = x;
 					BOLA.transform.position = vector;
-					float num2 = z;
 					Vector3 position = BOLA.transform.position;
-					position.z = num2;
+					position.z = z;
 					BOLA.transform.position = position;
 				}
 			}
