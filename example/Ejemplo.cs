@@ -40,33 +40,33 @@ public static class Ejemplo
 	/// <summary>Plays one typed command; says what the screen then shows, or what was not understood.</summary>
 	public static string Orden(string linea)
 	{
-		var p = linea.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		var palabras = linea.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float x = 0, z = 0;
-		if (p.Length == 2 && p[0] == "tap")
+		if (palabras.Length == 2 && palabras[0] == "tap")
 		{
-			var boton = Engine.objects.Find(o => o.name == p[1] && o.GetComponent<Collider>() != null);
-			if (boton == null) return "nothing named " + p[1] + " to tap";
+			var boton = Engine.objects.Find(o => o.name == palabras[1] && o.GetComponent<Collider>() != null);
+			if (boton == null) return "nothing named " + palabras[1] + " to tap";
 			var en = new Vector2(boton.transform.position.x, boton.transform.position.z);
 			Cuadro(new Touch { position = en, phase = TouchPhase.Began });
 			Cuadro(new Touch { position = en, phase = TouchPhase.Ended });
 		}
-		else if (p.Length == 3 && p[0] == "hold" && Numero(p[1], out x) && Numero(p[2], out z))
+		else if (palabras.Length == 3 && palabras[0] == "hold" && Numero(palabras[1], out x) && Numero(palabras[2], out z))
 		{
 			dedo = new Touch { position = new Vector2(x, z), phase = TouchPhase.Moved };
 			Cuadro(new Touch { position = dedo.Value.position, phase = TouchPhase.Began });
 		}
-		else if (p.Length == 1 && p[0] == "release" && dedo != null)
+		else if (palabras.Length == 1 && palabras[0] == "release" && dedo != null)
 		{
 			var suelta = dedo.Value;
 			suelta.phase = TouchPhase.Ended;
 			dedo = null;
 			Cuadro(suelta);
 		}
-		else if (p.Length == 2 && p[0] == "wait" && Numero(p[1], out x))
+		else if (palabras.Length == 2 && palabras[0] == "wait" && Numero(palabras[1], out x))
 			for (var i = 0; i < Math.Round(x / Engine.step); i++) Cuadro();
-		else if (p.Length == 2 && p[0] == "net" && (p[1] == "on" || p[1] == "off"))
+		else if (palabras.Length == 2 && palabras[0] == "net" && (palabras[1] == "on" || palabras[1] == "off"))
 		{
-			Engine.reachability = p[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
+			Engine.reachability = palabras[1] == "on" ? NetworkReachability.ReachableViaLocalAreaNetwork : NetworkReachability.NotReachable;
 			Cuadro();
 		}
 		else return "unknown command: " + linea;

@@ -11,10 +11,10 @@ public class Joystick : MonoBehaviour {
 	void Update () {
 	// toque leaves in Botons the object a touch began on; a bomb button raises its flag once.
 	if (INICIO.Botons == null) return;
-	var N = INICIO.Botons.name;
-	if (N == "Bomba1") Bomba1 = true;
-	if (N == "Bomba2") Bomba2 = true;
-	if (N == "Bomba3") Bomba3 = true;
-	if (N == "Bomba1" || N == "Bomba2" || N == "Bomba3") INICIO.Botons = null;
+	var nombre = INICIO.Botons.name;
+	if (nombre == "Bomba1") Bomba1 = true;
+	if (nombre == "Bomba2") Bomba2 = true;
+	if (nombre == "Bomba3") Bomba3 = true;
+	if (nombre == "Bomba1" || nombre == "Bomba2" || nombre == "Bomba3") INICIO.Botons = null;
 	}
 }
